@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class mainmenu2 : MonoBehaviour {
+	
+	void OnMouseDown() {
+		
+		Application.LoadLevel ("mainmenu");
+	}
+}
