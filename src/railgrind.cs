@@ -134,6 +134,20 @@ public class railgrind : MonoBehaviour {
             this.gameObject.GetComponent<Rigidbody>().isKinematic = true;
         }
 
+        if (col.gameObject.name.Equals("Rail")||
+        col.gameObject.name.Equals("Rail(Clone)")||
+        col.gameObject.name.Equals("jumpramp(Clone)")||
+        col.gameObject.name.Equals("jumpramp 1(Clone)")||
+        col.gameObject.name.Equals("jumpramp 2(Clone)")){
+            issue = true;
+            theEmitter.enableEmission = true;
+            this.gameObject.GetComponent<TrailRenderer>().enabled = true;
+        }
+
+        if (col.gameObject.name.Equals("RailN")){
+            issue2 = true;
+        }
+
         // StopCube reveals the hidden diamonds and stops this script's movement; destroying it
         // keeps this from firing again.
         if (col.gameObject.name.Equals("StopCube")){
