@@ -155,9 +155,9 @@ public class RideTests : HostTest
 		Player.Frame();
 		var audio = level.sphere.GetComponent<AudioSource>();
 		int score = GlobalVariable.score;
-		level.Touch("diamond").transform.position = new Vector3(7, 0, 0);
+		Assert.True(level.Touch("diamond") == null);
 		Assert.Equal((score + 5000, 1, "diamond"), (GlobalVariable.score, GlobalVariable.enabletextoutline, audio.clip.name));
-		Assert.True(GameObject.FindGameObjectWithTag("Untagged") != null);
+		Assert.Contains(GameObject.FindGameObjectsWithTag("Untagged"), o => o.name == "points5000(Clone)");
 		Player.Frame();
 		Assert.True(level.scoreText.GetComponent<Outline>().enabled);
 		Assert.Equal((score + 5000).ToString(), level.scoreText.text);
