@@ -202,7 +202,12 @@ public class Fuck : MonoBehaviour {
 		
 		if(GlobalVariable.toprightclick == 1 && !doubleJumped && !grounded)
 		{	
+			if(GlobalVariable.alexselect == 1){
 			anim.SetTrigger("kickflip");
+			}
+			else if(GlobalVariable.jessieselect == 1){
+				anim.SetTrigger("jessiekickflip");
+			}
 			GlobalVariable.score += 25;
 			
 			text.CrossFadeAlpha(255.0f, 0.005f, true);
@@ -224,6 +229,7 @@ public class Fuck : MonoBehaviour {
 			doubleJumped = true;
 			wait = 0;
 			GlobalVariable.rightclick = 0;
+			GlobalVariable.toprightclick = 0;
 			
 		}
 		

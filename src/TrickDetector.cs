@@ -55,7 +55,7 @@ public class TrickDetector : MonoBehaviour {
     	 if (Physics.Raycast(mouseTracker, out hit, 20, 0))
    		 {
        		float hy = transform.position.y;
-        	transform.position.Set(hit.point.x, hy, hit.point.z);
+        	transform.position = new Vector3(hit.point.x, hy, hit.point.z);
    		 }
     	 
     	 

@@ -36,6 +36,7 @@ public class hiddengameobjects : MonoBehaviour {
             dude.GetComponent<Rigidbody>().isKinematic = false;
             GlobalVariable.enablerailgrind = 1;
             GlobalVariable.diamondcounter = -4;
+            x = 0;
         }
 
         if(GlobalVariable.enablerailgrind == 1)

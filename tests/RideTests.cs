@@ -80,6 +80,10 @@ public class RideTests : HostTest
 		Click(Add<toprightclick>());
 		Player.Frame();
 		Assert.Equal(score + 125, GlobalVariable.score);
+		level.dude.GetComponent<Rigidbody>().velocity = new Vector3(0, 0, 0);
+		level.ground.SetActive(true);
+		Player.Frame();
+		Assert.Equal(0, Velocity.y);
 	}
 
 	[Fact]

@@ -154,6 +154,11 @@ public class WorldTests : HostTest
 		Assert.False(hidden.rail.activeSelf);
 		Assert.False(hidden.dude.GetComponent<Rigidbody>().isKinematic);
 		Assert.Equal((1, -4), (GlobalVariable.enablerailgrind, GlobalVariable.diamondcounter));
+		Frames(101);
+		Assert.Equal(0, GlobalVariable.enablerailgrind);
+		GlobalVariable.diamondcounter = 7;
+		Player.Frame();
+		Assert.Equal(1, GlobalVariable.enablerailgrind);
 	}
 
 	[Fact]
