@@ -7,10 +7,10 @@ using UnityEngine.UI;
 /// </summary>
 public class railgrind : MonoBehaviour {
 
-    bool mybool = true;
-    bool mybool2 = true;
-    bool issue = false;
-    bool issue2 = false;
+    bool scoreStep = true;
+    bool tailCountStep = true;
+    bool grinding = false;
+    bool grindingRailN = false;
 
     public Text text;
     public Text textScore;
@@ -46,15 +46,15 @@ public class railgrind : MonoBehaviour {
             this.gameObject.GetComponent<TrailRenderer>().enabled = false;
         }
 
-        if(mybool2 == true)
+        if(tailCountStep == true)
         {
-            // mybool2 flips each step, so the trail countdown falls every other step: 25 lasts
+            // tailCountStep flips each step, so the trail countdown falls every other step: 25 lasts
             // about 50 steps.
             grindTail--;
         }
-        mybool2 = !mybool2;
+        tailCountStep = !tailCountStep;
 
-        if (issue == true)
+        if (grinding == true)
         {
             transform.Translate(Vector3.right / 15);
             grindTrail = grindTrail + 5;
@@ -71,7 +71,7 @@ public class railgrind : MonoBehaviour {
                 scorecounter = 0;
             }
 
-            if (mybool == true)
+            if (scoreStep == true)
             {
                 GlobalVariable.score = GlobalVariable.score + 15;
                 GlobalVariable.boostmeterposition = GlobalVariable.boostmeterposition + 3;
@@ -79,17 +79,17 @@ public class railgrind : MonoBehaviour {
             
             textScore.text = " SCORE: " + GlobalVariable.score;
             text.CrossFadeAlpha(0, 0.05f, true);
-            mybool = !mybool;
+            scoreStep = !scoreStep;
         }
 
-        if (issue2 == true)
+        if (grindingRailN == true)
         {
             grindTrail = grindTrail + 5;
             transform.Translate(Vector3.right / 15);
             score = score + 15;
             text.CrossFadeAlpha(255, 1f, true);
             text.text = "Grindin, !";
-            if (mybool == true)
+            if (scoreStep == true)
             {
                 GlobalVariable.score = GlobalVariable.score + 15;
                 GlobalVariable.boostmeterposition = GlobalVariable.boostmeterposition + 3;
@@ -97,7 +97,7 @@ public class railgrind : MonoBehaviour {
             textScore.text = " SCORE: " + GlobalVariable.score;
             text.CrossFadeAlpha(0, 0.05f, true);
             this.gameObject.GetComponent<ParticleSystem>().enableEmission = true;
-            mybool = !mybool;
+            scoreStep = !scoreStep;
         }
 
         if (x > 0)
@@ -139,13 +139,13 @@ public class railgrind : MonoBehaviour {
         col.gameObject.name.Equals("jumpramp(Clone)")||
         col.gameObject.name.Equals("jumpramp 1(Clone)")||
         col.gameObject.name.Equals("jumpramp 2(Clone)")){
-            issue = true;
+            grinding = true;
             theEmitter.enableEmission = true;
             this.gameObject.GetComponent<TrailRenderer>().enabled = true;
         }
 
         if (col.gameObject.name.Equals("RailN")){
-            issue2 = true;
+            grindingRailN = true;
         }
 
         // StopCube reveals the hidden diamonds and stops this script's movement; destroying it
@@ -169,7 +169,7 @@ public class railgrind : MonoBehaviour {
         col.gameObject.name.Equals("jumpramp 1(Clone)")||
         col.gameObject.name.Equals("jumpramp 2(Clone)")){
             
-            issue = false;
+            grinding = false;
             x = 3;
             theEmitter.enableEmission = false;
             grindTail = 25;
@@ -178,7 +178,7 @@ public class railgrind : MonoBehaviour {
         }
         
         if (col.gameObject.name.Equals("RailN")){
-            issue2 = false;
+            grindingRailN = false;
             q = 3;
             this.gameObject.GetComponent<ParticleSystem>().enableEmission = false;
             theEmitter.enableEmission = false;
