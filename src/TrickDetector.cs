@@ -13,8 +13,8 @@ public class TrickDetector : MonoBehaviour {
 	public GameObject leftspin;
 	public GameObject rightspin;
 	
-	int fox;
-	int g;
+	int markersCleared;
+	int holding;
 	
 	// Use this for initialization
 	void Start () {
@@ -35,7 +35,7 @@ public class TrickDetector : MonoBehaviour {
 	
 	if (Input.GetMouseButtonUp(0))
 		{
-			g = 0;
+			holding = 0;
 			
 			leftspin.GetComponent<Renderer>().enabled = false;
 		rightspin.GetComponent<Renderer>().enabled = false;
@@ -62,7 +62,7 @@ public class TrickDetector : MonoBehaviour {
 		    if (Input.GetMouseButton(0))
 		{
 			
-			g = 1;
+			holding = 1;
 		if(GlobalVariable.overlay == 1){
 		
 		leftspin.GetComponent<Renderer>().enabled = true;
@@ -76,7 +76,7 @@ public class TrickDetector : MonoBehaviour {
 
 		}
 		
-		if(fox == 0){
+		if(markersCleared == 0){
 			
 			leftspin.GetComponent<Renderer>().material.color = Color.white;
 		rightspin.GetComponent<Renderer>().material.color = Color.white;
@@ -86,19 +86,19 @@ public class TrickDetector : MonoBehaviour {
 		bottomcross.GetComponent<Renderer>().material.color = Color.white;
 		leftcross.GetComponent<Renderer>().material.color = Color.white;
 		
-		fox = 1;
+		markersCleared = 1;
 		}
 		
 		
 		}
 		
-		if(g == 0){
+		if(holding == 0){
 		trick.transform.position = Camera.main.ScreenToWorldPoint(Input.mousePosition);
    		
    		 trick.transform.position = new Vector3(trick.transform.position.x,trick.transform.position.y - 0.2f,-1.8f);
 		
 		
-		fox = 0;
+		markersCleared = 0;
 		}
 	}
 }

@@ -6,7 +6,7 @@ public class sidespin : MonoBehaviour {
 	Animator anim;
 	public Text text;
 	int numberofrotations = 0;
-	int s = 1;
+	int contactArmed = 1;
 
 	// Use this for initialization
 	void Start () {
@@ -41,21 +41,21 @@ public class sidespin : MonoBehaviour {
 
 			GlobalVariable.timesincetrick = 0;
 
-			s = 0;	
+			contactArmed = 0;	
 		}
 	}
 
 /// <summary>
-/// s stops one long contact from counting twice; leaving the contact re-arms it.
+/// Clearing contactArmed stops one long contact from counting twice; leaving the contact re-arms it.
 /// </summary>
 void OnCollisionEnter(Collision col){
-		if (col.gameObject.name == "dude" && s == 1) {
+		if (col.gameObject.name == "dude" && contactArmed == 1) {
 						GlobalVariable.sidespin += 1;
-						s = 0;
+						contactArmed = 0;
 				}
 		
 }
 void OnCollisionExit(Collision col){
-	s = 1;
+	contactArmed = 1;
 }
 }
