@@ -36,7 +36,6 @@ public class collide : MonoBehaviour {
     void Start () {
 
         anim = dude.GetComponent<Animator>();
-        AudioSource audio = GetComponent<AudioSource>();
 
     }
 
@@ -69,7 +68,7 @@ public class collide : MonoBehaviour {
             GlobalVariable.enabletextoutlinetimer = 164;
             Vector3 v = col.transform.position; //saves the location of the object we have just collided into.
             Destroy(col.gameObject);
-            Instantiate(points5000, new Vector3(v.x, v.y, v.z), Quaternion.identity);
+            Instantiate(points5000, v, Quaternion.identity);
             GlobalVariable.score = GlobalVariable.score + 5000;
             if (GlobalVariable.enablesoundfx == 1)
             {

@@ -11,8 +11,7 @@ public class delete : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 	
-		UnityEngine.UI.Button btn = delbutton.GetComponent<UnityEngine.UI.Button>();
-      btn.onClick.AddListener(TaskOnClick);
+		delbutton.GetComponent<UnityEngine.UI.Button>().onClick.AddListener(TaskOnClick);
 		
 	}
 

@@ -7,8 +7,7 @@ public class start : MonoBehaviour {
   public Button startbutton;
 	// Use this for initialization
 	void Start () {
-    Button startbutton = this.startbutton.GetComponent<Button>();
-		startbutton.onClick.AddListener(TaskOnClick);
+		startbutton.GetComponent<Button>().onClick.AddListener(TaskOnClick);
 	}
 
   void TaskOnClick() {

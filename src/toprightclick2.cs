@@ -10,7 +10,6 @@ void Start () {
 }
 
 void Update () {
-    Transform parent = fox.transform;
     // This object sits 1.5 right of and 0.2 above fox, reapplied every frame.
     Vector3 offset = fox.transform.position - new Vector3(-1.5f, -0.2f, 0);
     // Every frame, fox takes this object's x velocity and jumpHeight as its y velocity.
