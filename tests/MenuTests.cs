@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Jobs 1 to 5, 7, 16 and 17: the name, the menus, the options and what they rule.</summary>
+/// <summary>The name, the menus, the options and what they rule.</summary>
 public class MenuTests : HostTest
 {
 	[Fact]

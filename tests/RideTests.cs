@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Jobs 8 to 15 on "Level 1" as the example builds it: riding, drawing, pickups, the meter,
+/// <summary>On "Level 1" as the example builds it: riding, drawing, pickups, the meter,
 /// rails and the level's end.</summary>
 public class RideTests : HostTest
 {

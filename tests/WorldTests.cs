@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Jobs 6, 12, 14, 18 and 19: the trick guide, rail patterns, hidden diamonds, platforms and scenery.</summary>
+/// <summary>The trick guide, rail patterns, hidden diamonds, platforms and scenery.</summary>
 public class WorldTests : HostTest
 {
 	static void Enter(Component script, GameObject other) => script.gameObject.SendMessage("OnCollisionEnter", new Collision(other));
